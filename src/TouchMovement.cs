@@ -1,0 +1,43 @@
+using UnityEngine;
+
+/// <summary>
+/// Makes this object follow the pointer each frame and supports dragging on the ground plane.
+/// </summary>
+public class TouchMovement : MonoBehaviour
+{
+	private Vector3 pos;
+	void Start(){
+		
+		// Keeps the screen awake while this object exists.
+		Screen.sleepTimeout = UnityEngine.SleepTimeout.NeverSleep;   // screen does not dim
+	}
+	
+	void Update()
+	{
+			moveUpdate ();
+		
+	}
+	public void moveUpdate()
+	{
+
+			if (Application.platform == RuntimePlatform.Android )
+			{
+				// On Android this reads touch 0 every frame; with no touch GetTouch throws.
+				pos = Camera.main.ScreenToWorldPoint (new Vector3 (Input.GetTouch (0).position.x, Input.GetTouch (0).position.y, 1));
+			
+			} 
+			else
+			{
+					pos = Camera.main.ScreenToWorldPoint (new Vector3 (Input.mousePosition.x, Input.mousePosition.y, 1));
+			}
+			
+	transform.position = new Vector3(pos.x, pos.y * 1, pos.z);
+	}
+	void OnMouseDrag()
+	{
+		float distance_to_screen = Camera.main.WorldToScreenPoint(gameObject.transform.position).z;
+		Vector3 pos_Move = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, distance_to_screen));
+		// Keeps the current height, so dragging moves only on X and Z.
+		transform.position = new Vector3(pos_Move.x,this.transform.position.y,pos_Move.z);
+	}
+}

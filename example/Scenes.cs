@@ -46,8 +46,8 @@ public static class Scenes
         ads.AddComponent<Sprite_Saver>();
 
         var home = Engine.Fill(Make("HomeButton").AddComponent<HomeButton>());
-        home.HomeObj.SetActive(true);
-        home.HomePageCarObj.SetActive(true);
+        foreach (var shown in new[] { home.HomeObj, home.HomePageCarObj, home.spacialofferBtn, home.UnlockAll, home.FullUnlockBtn, home.removeadsbtn, home.UnlockProfmode })
+            shown.SetActive(true);
         Engine.Fill(Make("Starcount").AddComponent<StarCountSR>());
         Engine.Fill(home.soundObj.AddComponent<SoundManager>());
 

@@ -76,6 +76,8 @@ public class CashManager : MonoBehaviour {
             PlayerPrefs.SetInt("Level" + (LevelManager.CurrentLevCounter + 1), 1);
         else if (cashmr.timer > 120)
             PlayerPrefs.SetInt("Level" + (LevelManager.CurrentLevCounter + 1), 0);
+        // SelectLevel reads the same stars under the zero-based key "Lev" + counter.
+        PlayerPrefs.SetInt("Lev" + LevelManager.CurrentLevCounter, PlayerPrefs.GetInt("Level" + (LevelManager.CurrentLevCounter + 1)));
     
     }
     public void showCashStoreMenu()

@@ -49,10 +49,9 @@ public class ChangeLeveCars : MonoBehaviour {
                     }
                 }
 
-                // The second loop starts at LevCount - 2, so it overwrites one button the first
-                // loop set. With LevCount = 4, buttons 2 and up get the second sprite, and button
-                // 2 ends with it.
-                for (int j = Mathf.Max(0, LevCount - 2); j < AllLevels.allLevObjs.Length; j++)
+                // The second loop starts where the first one stops: with LevCount = 4, buttons 3
+                // and up get the second sprite.
+                for (int j = Mathf.Max(0, LevCount - 1); j < AllLevels.allLevObjs.Length; j++)
                 {
                     if (SwipeSimpleCS.bikeType == 1)
                     {

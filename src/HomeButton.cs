@@ -345,12 +345,13 @@ public class HomeButton : MonoBehaviour {
 			else if (PlayerPrefs.GetInt ("LevNo") >= 16) {
 				CommunityTxt.text="" + (15)+" / "+15;
 			}
-			// The second area starts counting after LevNo 16. For example LevNo 20 shows "4 / 10".
-			if (PlayerPrefs.GetInt ("LevNo") <= 16) {
+			// The second area counts from SuperLevNo, one past its last cleared level: finishing
+			// Level16 saves 17, which shows "1 / 10".
+			if (PlayerPrefs.GetInt ("SuperLevNo") <= 16) {
 				SuperMarketTxt.text="" +0+" / "+ 10;
 			}
-			else if (PlayerPrefs.GetInt ("LevNo") >= 17) {
-				SuperMarketTxt.text="" + (PlayerPrefs.GetInt("LevNo") - 16)+" / "+ 10;
+			else if (PlayerPrefs.GetInt ("SuperLevNo") >= 17) {
+				SuperMarketTxt.text="" + (PlayerPrefs.GetInt("SuperLevNo") - 16)+" / "+ 10;
 			}
 
 			// In time-attack mode the star rows are hidden. Free ride shows them and refreshes

@@ -53,6 +53,30 @@ public abstract class EngineTest
         Engine.Frames(2);
     }
 
+    /// <summary>Plays the level from the play scene for that long, then parks and stops the car.</summary>
+    protected static void FinishLevel(int counter, float seconds)
+    {
+        LevelManager.CurrentLevCounter = counter;
+        Load(1);
+        Engine.Frames((int)(seconds * 10), 0.1f);
+        ParkCar();
+        Engine.Frames(4);
+    }
+
+    /// <summary>A UI button: its Button and the Image it draws.</summary>
+    protected static GameObject Button(string name)
+    {
+        var button = new GameObject(name);
+        button.AddComponent<UnityEngine.UI.Image>();
+        button.AddComponent<UnityEngine.UI.Button>();
+        return button;
+    }
+
+    protected static Sprite[] Sprites(int count)
+    {
+        return Enumerable.Range(0, count).Select(i => new Sprite { name = "sprite" + i }).ToArray();
+    }
+
     /// <summary>The chosen car's Front and Rear colliders stay in the four bay triggers.</summary>
     protected static Rigidbody ParkCar()
     {

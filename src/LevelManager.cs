@@ -13,6 +13,7 @@ public class LevelManager : MonoBehaviour {
 	public DG.Tweening.DOTweenAnimation SoundAnimObj;
 	public GameObject levcomptFreeRideObj;
 	public int TotalCrashedLifes;
+	bool isNextLoading;
 
 	void Awake () {
 		StaticInstance = this;
@@ -23,14 +24,22 @@ public class LevelManager : MonoBehaviour {
 
 	/// <summary>
 	/// Free ride's next level: the counter moves on by one and the play scene loads again, with time
-	/// scale and the result and pause flags reset as the other loaders do.
+	/// scale and the result and pause flags reset as the other loaders do. The four bay triggers each
+	/// ask for it in the frame the car parks, and each saves the star progress of the level in play,
+	/// so the counter moves on after they have all run, in LateUpdate.
 	/// </summary>
 	public void LoadNext () {
-		Time.timeScale = 1;
-		Destination.isLevelComplete = false;
-		Destination.isLevelFailed = false;
-		PauseMenu.isPauseMenu = false;
-		CurrentLevCounter++;
-		Application.LoadLevel (1);
+		isNextLoading = true;
+	}
+
+	void LateUpdate () {
+		if (isNextLoading) {
+			Time.timeScale = 1;
+			Destination.isLevelComplete = false;
+			Destination.isLevelFailed = false;
+			PauseMenu.isPauseMenu = false;
+			CurrentLevCounter++;
+			Application.LoadLevel (1);
+		}
 	}
 }

@@ -278,8 +278,9 @@ public class LoadLevel : MonoBehaviour {
         Destination.isLevelComplete = false;
         Destination.isLevelFailed = false;
         PauseMenu.isPauseMenu = false;
-        // Depends on build order: the next level must sit at the next scene index.
-        Application.LoadLevel(Application.loadedLevel + 1);
+        // The play scene plays every level, so the next level is the next counter in this scene.
+        LevelManager.CurrentLevCounter++;
+        Application.LoadLevel(Application.loadedLevel);
     }
 
     public void PauseSounds()

@@ -65,11 +65,12 @@ public class RemoveAdsMenu : MonoBehaviour
 		}
 	}
 	/// <summary>
-	/// NoAds == 1 switches to the store variant built for players without ads.
+	/// NoAds bought (1, or 2 once the menu has shown it) switches to the store variant built for
+	/// players without ads.
 	/// </summary>
 	public void HomeCashStoreShow()
 	{
-		if (PlayerPrefs.GetInt ("NoAds") == 1) 
+		if (PlayerPrefs.GetInt ("NoAds") >= 1) 
 		{
 			if (CashStoresbtnsFree != null) 
 			{			

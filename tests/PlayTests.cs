@@ -97,6 +97,7 @@ public class PlayTests : EngineTest
         var pauseButton = Find<InputControllerSR>();
         var pause = Find<PauseMenu>();
         pauseButton.OnPointerDown(new PointerEventData());
+        pause.pauseMenu();
         Assert.False(pause.pauseObj.activeSelf);
         Engine.Frames(8 * 60);
         Assert.True(CameraLerpSR.islerpCompleted);

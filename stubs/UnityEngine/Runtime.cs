@@ -67,7 +67,7 @@ namespace UnityEngine
         public static float deltaTime { get; internal set; }
         public static float timeScale { get; set; } = 1;
         /// <summary>Game time since the start: the sum of deltaTime.</summary>
-        public static float time { get; internal set; }
+        internal static float time;
     }
 
     public struct Touch
@@ -141,14 +141,7 @@ namespace UnityEngine.SceneManagement
 
     public struct Scene
     {
-        public string name;
         public int buildIndex;
-
-        public Scene(string name, int buildIndex)
-        {
-            this.name = name;
-            this.buildIndex = buildIndex;
-        }
     }
 
     public static class SceneManager

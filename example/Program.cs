@@ -43,11 +43,7 @@ public static class Program
             car.position = car.position + body.velocity * (1f / 60);
             Engine.Frame();
         }
-        foreach (var side in new[] { "Left", "Right", "Up", "Down" })
-        {
-            var part = car.GetChild(side == "Left" || side == "Right" ? 0 : 1);
-            GameObject.Find(side).SendMessage("OnTriggerStay", part.GetComponent<Collider>());
-        }
+        Scenes.ParkCar();
         body.velocity = new Vector3(0, 0, 0);
         for (int frame = 0; frame < 10 && !Destination.isLevelComplete; frame++)
             Engine.Frame();

@@ -147,4 +147,14 @@ public static class Scenes
         gamePage.AddComponent<Animator>().enabled = false;
         Engine.Fill(gamePage.AddComponent<GamePageSR>());
     }
+
+    /// <summary>The chosen car's Front and Rear colliders stay in the four bay triggers, as the engine
+    /// reports a car standing in the bay.</summary>
+    public static Rigidbody ParkCar()
+    {
+        var car = GameObject.Find("AllCars").transform.GetChild(PlayerPrefs.GetInt("biketype"));
+        foreach (var side in new[] { "Left", "Right", "Up", "Down" })
+            GameObject.Find(side).SendMessage("OnTriggerStay", car.GetChild(side == "Left" || side == "Right" ? 0 : 1).GetComponent<Collider>());
+        return car.GetComponent<Rigidbody>();
+    }
 }

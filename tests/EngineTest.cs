@@ -59,7 +59,7 @@ public abstract class EngineTest
         LevelManager.CurrentLevCounter = counter;
         Load(1);
         Engine.Frames((int)(seconds * 10), 0.1f);
-        ParkCar();
+        Scenes.ParkCar();
         Engine.Frames(4);
     }
 
@@ -75,14 +75,5 @@ public abstract class EngineTest
     protected static Sprite[] Sprites(int count)
     {
         return Enumerable.Range(0, count).Select(i => new Sprite { name = "sprite" + i }).ToArray();
-    }
-
-    /// <summary>The chosen car's Front and Rear colliders stay in the four bay triggers.</summary>
-    protected static Rigidbody ParkCar()
-    {
-        var car = GameObject.Find("AllCars").transform.GetChild(PlayerPrefs.GetInt("biketype"));
-        foreach (var side in new[] { "Left", "Right", "Up", "Down" })
-            GameObject.Find(side).SendMessage("OnTriggerStay", car.GetChild(side == "Left" || side == "Right" ? 0 : 1).GetComponent<Collider>());
-        return car.GetComponent<Rigidbody>();
     }
 }

@@ -38,7 +38,7 @@ public class ParkingTests : EngineTest
         Find<NextLevelSR>().SelectLevArComunnity();
         Engine.Frames(2);
         Assert.Equal(1, Application.loadedLevel);
-        ParkCar();
+        Scenes.ParkCar();
         Engine.Frames(4);
 
         Assert.Equal(1, PlayerPrefs.GetInt("CommStar"));
@@ -52,7 +52,7 @@ public class ParkingTests : EngineTest
         var stars = new GameObject("FreeRideStars").AddComponent<FreeRideStars>();
         stars.starSP = Sprites(3);
         Engine.Fill(stars);
-        ParkCar();
+        Scenes.ParkCar();
         Engine.Frames(4);
         Assert.True(Find<LevelManager>().levcomptFreeRideObj.activeSelf);
         Assert.Equal(9, LevelManager.CurrentLevCounter);
@@ -118,13 +118,13 @@ public class ParkingTests : EngineTest
     {
         LevelManager.CurrentLevCounter = 0;
         Load(1);
-        var body = ParkCar();
+        var body = Scenes.ParkCar();
         GameObject.Find("Up").SendMessage("OnTriggerExit", body.GetComponent<Collider>());
         Engine.Frames(4);
         Assert.False(Destination.isLevelComplete);
 
         body.velocity = new Vector3(0, 0, 0.5f);
-        ParkCar();
+        Scenes.ParkCar();
         Engine.Frames(4);
         Assert.False(Destination.isLevelComplete);
 
@@ -139,7 +139,7 @@ public class ParkingTests : EngineTest
         LevelManager.CurrentLevCounter = 0;
         Load(1);
         Destination.isLevelFailed = true;
-        ParkCar();
+        Scenes.ParkCar();
         Engine.Frames(4);
         Assert.False(Destination.isLevelComplete);
 

@@ -140,6 +140,7 @@ public static class Scenes
         var pause = Make("PauseMenu").AddComponent<PauseMenu>();
         pause.pauseObj = pausePanel;
         Engine.Fill(pause);
+        Engine.Fill(pause.soundObj.AddComponent<SoundManager>());
         var pauseButton = Make("PauseButton").AddComponent<InputControllerSR>();
         pauseButton.pauseObj = pausePanel;
         Engine.Fill(pauseButton);

@@ -20,6 +20,35 @@ public class LevelManager : MonoBehaviour {
 		// The chosen car's crash allowance, the one the garage lists: 3, 4, 4, 5, 5 by biketype.
 		int[] crashLifes = { 3, 4, 4, 5, 5 };
 		TotalCrashedLifes = crashLifes [PlayerPrefs.GetInt ("biketype")];
+		// The level's music stays stopped while game sound is off, as the menu's does.
+		if (SoundManager.isGameSound)
+			GameObject.FindGameObjectWithTag ("MainCamera").GetComponent<AudioSource> ().Stop ();
+	}
+
+	/// <summary>
+	/// The pause options' one-shot sound requests, carried out as HomeButton does in the menu: 1 stops
+	/// and 2 plays again the vehicle sources (all but the MainCamera's) or the music, then clears it.
+	/// </summary>
+	void Update () {
+		if (PauseMenu.soundIndex == (SoundManager.isVehicleSound ? 1 : 2)) {
+			foreach (AudioSource source in FindObjectsOfType (typeof(AudioSource))) {
+				if (source.gameObject.tag == "MainCamera")
+					continue;
+				if (SoundManager.isVehicleSound)
+					source.Stop ();
+				else
+					source.Play ();
+			}
+			PauseMenu.soundIndex = 0;
+		}
+		if (PauseMenu.gameIndex1 == (SoundManager.isGameSound ? 1 : 2)) {
+			AudioSource music = GameObject.FindGameObjectWithTag ("MainCamera").GetComponent<AudioSource> ();
+			if (SoundManager.isGameSound)
+				music.Stop ();
+			else
+				music.Play ();
+			PauseMenu.gameIndex1 = 0;
+		}
 	}
 
 	/// <summary>

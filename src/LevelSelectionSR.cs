@@ -123,19 +123,19 @@ public class LevelSelectionSR : MonoBehaviour
 
 				if (PlayerPrefs.GetInt ("LevBestTime" + i) >= 240 && PlayerPrefs.GetInt ("LevBestTime" + i) < 300)
 				{
-					bestTimeTxt.text = "Best Time - 04 : "  +  (PlayerPrefs.GetInt ("LevBestTime" + i) - 240);
+					bestTimeTxt.text = "Best Time - 04 : "  +  (PlayerPrefs.GetInt ("LevBestTime" + i) - 240).ToString ("00");
 				}
 				if (PlayerPrefs.GetInt ("LevBestTime" + i) >= 300 && PlayerPrefs.GetInt ("LevBestTime" + i) < 360)
 				{
-					bestTimeTxt.text = "Best Time - 05 : "  +  (PlayerPrefs.GetInt ("LevBestTime" + i) - 300);
+					bestTimeTxt.text = "Best Time - 05 : "  +  (PlayerPrefs.GetInt ("LevBestTime" + i) - 300).ToString ("00");
 				}
 				if (PlayerPrefs.GetInt ("LevBestTime" + i) >= 360 && PlayerPrefs.GetInt ("LevBestTime" + i) < 420)
 				{
-					bestTimeTxt.text = "Best Time - 06 : " +  (PlayerPrefs.GetInt ("LevBestTime" + i) - 360);
+					bestTimeTxt.text = "Best Time - 06 : " +  (PlayerPrefs.GetInt ("LevBestTime" + i) - 360).ToString ("00");
 				}
 				if (PlayerPrefs.GetInt ("LevBestTime" + i) >= 420 && PlayerPrefs.GetInt ("LevBestTime" + i) < 480)
 				{
-					bestTimeTxt.text = "Best Time - 07 : "  + (PlayerPrefs.GetInt ("LevBestTime" + i) - 420);
+					bestTimeTxt.text = "Best Time - 07 : "  + (PlayerPrefs.GetInt ("LevBestTime" + i) - 420).ToString ("00");
 				}
 			}
 			else if(PlayerPrefs.GetInt("SuperLevNo") >= i && gameObject.name=="Level" + i && i >= 16) //Supermarket
@@ -192,19 +192,19 @@ public class LevelSelectionSR : MonoBehaviour
 
 				if (PlayerPrefs.GetInt ("LevBestTime" + i) >= 240 && PlayerPrefs.GetInt ("LevBestTime" + i) < 300)
 				{
-					bestTimeTxt.text = "Best Time - 04 : "  +  (PlayerPrefs.GetInt ("LevBestTime" + i) - 240);
+					bestTimeTxt.text = "Best Time - 04 : "  +  (PlayerPrefs.GetInt ("LevBestTime" + i) - 240).ToString ("00");
 				}
 				if (PlayerPrefs.GetInt ("LevBestTime" + i) >= 300 && PlayerPrefs.GetInt ("LevBestTime" + i) < 360)
 				{
-					bestTimeTxt.text = "Best Time - 05 : "  +  (PlayerPrefs.GetInt ("LevBestTime" + i) - 300);
+					bestTimeTxt.text = "Best Time - 05 : "  +  (PlayerPrefs.GetInt ("LevBestTime" + i) - 300).ToString ("00");
 				}
 				if (PlayerPrefs.GetInt ("LevBestTime" + i) >= 360 && PlayerPrefs.GetInt ("LevBestTime" + i) < 420)
 				{
-					bestTimeTxt.text = "Best Time - 06 : " +  (PlayerPrefs.GetInt ("LevBestTime" + i) - 360);
+					bestTimeTxt.text = "Best Time - 06 : " +  (PlayerPrefs.GetInt ("LevBestTime" + i) - 360).ToString ("00");
 				}
 				if (PlayerPrefs.GetInt ("LevBestTime" + i) >= 420 && PlayerPrefs.GetInt ("LevBestTime" + i) < 480)
 				{
-					bestTimeTxt.text = "Best Time - 07 : " + (PlayerPrefs.GetInt ("LevBestTime" + i) - 420);
+					bestTimeTxt.text = "Best Time - 07 : " + (PlayerPrefs.GetInt ("LevBestTime" + i) - 420).ToString ("00");
 				}
 			}
 			else if(PlayerPrefs.GetInt("LevNo") < i && gameObject.name=="Level" + i && PlayerPrefs.GetInt("LevNo") != 0 && PlayerPrefs.GetInt("LevNo") <= 15 && i<=15)

@@ -258,6 +258,7 @@ public class LoadLevel : MonoBehaviour {
         Destination.isLevelComplete = false;
         Destination.isLevelFailed = false;
         PauseMenu.isPauseMenu = false;
+        LevelManager.isLevCompttoHome = index == 0;
         Application.LoadLevel(index);
 	}
 

@@ -40,6 +40,8 @@ public class PauseMenu : MonoBehaviour
 		Destination.isLevelFailed = false;
 		isPauseMenu = false;
 		AudioListener.pause = false;
+		// Home from the pause menu asks for an ad when the menu starts.
+		LevelManager.isPauseBacktoHome = index == 0;
 		Application.LoadLevel (index);
 	}
 	public void pauseMenu()

@@ -121,10 +121,12 @@ public class LevelMenuTests : EngineTest
     public void LevelSelectionSR_BestTimeUnderTenSecondsGetsALeadingZero()
     {
         PlayerPrefs.SetInt("LevNo", 2);
+        PlayerPrefs.SetInt("LevBestTime1", 245);
         PlayerPrefs.SetInt("LevBestTime2", 7);
         Load(0);
         Find<NextLevelSR>().SelectLevArComunnity();
         Engine.Frame();
+        Assert.Equal("Best Time - 04 : 05", GameObject.Find("Level1").GetComponent<LevelSelectionSR>().bestTimeTxt.text);
         Assert.Equal("Best Time - 00 : 07", GameObject.Find("Level2").GetComponent<LevelSelectionSR>().bestTimeTxt.text);
     }
 

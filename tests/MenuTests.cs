@@ -184,5 +184,8 @@ public class MenuTests : EngineTest
         new GameObject("CarLoading").AddComponent<CarLoading>();
         Engine.Frame();
         Assert.False(music.isPlaying);
+        LevelManager.CurrentLevCounter = 0;
+        Load(1);
+        Assert.False(GameObject.FindGameObjectWithTag("MainCamera").GetComponent<AudioSource>().isPlaying);
     }
 }

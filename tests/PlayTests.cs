@@ -127,6 +127,30 @@ public class PlayTests : EngineTest
     }
 
     [Fact]
+    public void PauseOptions_SoundTogglesStopAndPlayTheCarAndTheMusic()
+    {
+        Play(0);
+        var pause = Find<PauseMenu>();
+        pause.optionMenu();
+        var sound = pause.soundObj.GetComponent<SoundManager>();
+        var music = GameObject.FindGameObjectWithTag("MainCamera").GetComponent<AudioSource>();
+        var car = GameObject.Find("Car0").AddComponent<AudioSource>();
+        car.Play();
+
+        sound.vehicleSoundON();
+        Engine.Frame();
+        Assert.True(!car.isPlaying && music.isPlaying);
+        sound.gameSoundON();
+        Engine.Frame();
+        Assert.False(music.isPlaying);
+        sound.vehicleSoundOFF();
+        sound.gameSoundOFF();
+        Engine.Frame();
+        Assert.True(car.isPlaying && music.isPlaying);
+        Assert.Equal(0, PauseMenu.gameIndex1 + PauseMenu.soundIndex);
+    }
+
+    [Fact]
     public void Pause_RefusedOnceTheLevelHasEnded()
     {
         FinishLevel(0, 20);

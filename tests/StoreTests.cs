@@ -60,13 +60,21 @@ public class StoreTests : EngineTest
     [Fact]
     public void J13_AdsAreAskedForOnlyWithoutNoAds()
     {
-        LevelManager.isPauseBacktoHome = true;
-        Load(0);
-        var home = Find<HomeButton>();
+        LevelManager.CurrentLevCounter = 0;
+        Load(1);
+        Find<PauseMenu>().LoadLev(0);
+        Engine.Frames(2);
         Assert.Equal(1, chart_Ads.chart_AdsInstance.asked);
-        Assert.False(LevelManager.isPauseBacktoHome);
-        home.StartPlayBtn();
+        Assert.Equal(0, AdmobManagerAds.Admob_AdsInstance.asked);
+        FinishLevel(0, 20);
+        Engine.Frame();
+        Find<LoadLevel>().LoadLev(0);
+        Engine.Frames(2);
+        Assert.Equal(0, chart_Ads.chart_AdsInstance.asked);
         Assert.Equal(1, AdmobManagerAds.Admob_AdsInstance.asked);
+        var home = Find<HomeButton>();
+        home.StartPlayBtn();
+        Assert.Equal(2, AdmobManagerAds.Admob_AdsInstance.asked);
 
         home.GameAds1();
         Assert.Equal("https://play.google.com/store/apps/details?id=com.example.bikegame", Engine.openedURLs[0]);
@@ -75,14 +83,18 @@ public class StoreTests : EngineTest
         Assert.Equal("https://ads.example/offer", Engine.openedURLs[1]);
         Assert.Equal(1, Find<Exit_Ads>().clicks);
 
-        PlayerPrefs.SetInt("NoAds", 2);
+        PlayerPrefs.SetInt("NoAds", 1);
         home.StartPlayBtn();
         home.LevelBackBtn();
         Assert.Equal(2, AdmobManagerAds.Admob_AdsInstance.asked + chart_Ads.chart_AdsInstance.asked);
-        LevelManager.isLevCompttoHome = true;
-        Load(0);
-        Assert.Equal(0, AdmobManagerAds.Admob_AdsInstance.asked);
-        Assert.True(LevelManager.isLevCompttoHome);
+        Load(1);
+        Find<PauseMenu>().LoadLev(0);
+        Engine.Frames(2);
+        FinishLevel(0, 20);
+        Engine.Frame();
+        Find<LoadLevel>().LoadLev(0);
+        Engine.Frames(2);
+        Assert.Equal(0, AdmobManagerAds.Admob_AdsInstance.asked + chart_Ads.chart_AdsInstance.asked);
     }
 
     [Fact]

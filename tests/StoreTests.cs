@@ -57,19 +57,29 @@ public class StoreTests : EngineTest
         Assert.Equal(value, PlayerPrefs.GetInt(key));
     }
 
-    [Fact]
-    public void J13_AdsAreAskedForOnlyWithoutNoAds()
+    static void HomeFromPause()
     {
         LevelManager.CurrentLevCounter = 0;
         Load(1);
         Find<PauseMenu>().LoadLev(0);
         Engine.Frames(2);
-        Assert.Equal(1, chart_Ads.chart_AdsInstance.asked);
-        Assert.Equal(0, AdmobManagerAds.Admob_AdsInstance.asked);
+    }
+
+    static void HomeFromCompletePanel()
+    {
         FinishLevel(0, 20);
         Engine.Frame();
         Find<LoadLevel>().LoadLev(0);
         Engine.Frames(2);
+    }
+
+    [Fact]
+    public void J13_AdsAreAskedForOnlyWithoutNoAds()
+    {
+        HomeFromPause();
+        Assert.Equal(1, chart_Ads.chart_AdsInstance.asked);
+        Assert.Equal(0, AdmobManagerAds.Admob_AdsInstance.asked);
+        HomeFromCompletePanel();
         Assert.Equal(0, chart_Ads.chart_AdsInstance.asked);
         Assert.Equal(1, AdmobManagerAds.Admob_AdsInstance.asked);
         var home = Find<HomeButton>();
@@ -87,13 +97,8 @@ public class StoreTests : EngineTest
         home.StartPlayBtn();
         home.LevelBackBtn();
         Assert.Equal(2, AdmobManagerAds.Admob_AdsInstance.asked + chart_Ads.chart_AdsInstance.asked);
-        Load(1);
-        Find<PauseMenu>().LoadLev(0);
-        Engine.Frames(2);
-        FinishLevel(0, 20);
-        Engine.Frame();
-        Find<LoadLevel>().LoadLev(0);
-        Engine.Frames(2);
+        HomeFromPause();
+        HomeFromCompletePanel();
         Assert.Equal(0, AdmobManagerAds.Admob_AdsInstance.asked + chart_Ads.chart_AdsInstance.asked);
     }
 

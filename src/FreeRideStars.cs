@@ -63,7 +63,7 @@ public class FreeRideStars : MonoBehaviour
 			stars [2].sprite = starSP [2];
 			stars [3].sprite = starSP [2];
 			stars [4].sprite = starSP [2];
-		} else if (LevelManager.CurrentLevCounter == 5|| LevelManager.CurrentLevCounter == 19) {
+		} else if (LevelManager.CurrentLevCounter == 5|| LevelManager.CurrentLevCounter == 18 || LevelManager.CurrentLevCounter == 19) {
 			stars [0].sprite = starSP [0];
 			stars [1].sprite = starSP [0];
 			stars [2].sprite = starSP [1];
@@ -135,7 +135,7 @@ public class FreeRideStars : MonoBehaviour
 			stars [2].sprite = starSP [2];
 			stars [3].sprite = starSP [2];
 			stars [4].sprite = starSP [2];
-		} else if (LevelManager.CurrentLevCounter == 5|| LevelManager.CurrentLevCounter == 19) {
+		} else if (LevelManager.CurrentLevCounter == 5|| LevelManager.CurrentLevCounter == 18 || LevelManager.CurrentLevCounter == 19) {
 			stars [0].sprite = starSP [0];
 			stars [1].sprite = starSP [0];
 			stars [2].sprite = starSP [1];
@@ -172,7 +172,7 @@ public class FreeRideStars : MonoBehaviour
 
 	/// <summary>
 	/// Each layout is one half-step ahead of GamePlayStars, so completing level 9 or 23 fills all
-	/// five stars.
+	/// five stars; counter 18 adds no step, as the menu's SuperStar 19 shows.
 	/// </summary>
 	public void LevComptStars ()
 	{
@@ -203,7 +203,7 @@ public class FreeRideStars : MonoBehaviour
 			stars [2].sprite = starSP [2];
 			stars [3].sprite = starSP [2];
 			stars [4].sprite = starSP [2];
-		} else if (LevelManager.CurrentLevCounter == 4 || LevelManager.CurrentLevCounter == 17) {
+		} else if (LevelManager.CurrentLevCounter == 4 || LevelManager.CurrentLevCounter == 17 || LevelManager.CurrentLevCounter == 18) {
 			stars [0].sprite = starSP [0];
 			stars [1].sprite = starSP [0];
 			stars [2].sprite = starSP [1];

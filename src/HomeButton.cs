@@ -739,8 +739,8 @@ public class HomeButton : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// SuperStar uses the same stepping, with values from 14 to 24 instead of from 1. Values not
-	/// listed leave the sprites unchanged.
+	/// SuperStar uses the same stepping, with values from 14 to 24 instead of from 1; 19, saved by
+	/// counter 18, adds no step and shows as 18. Values not listed leave the sprites unchanged.
 	/// </summary>
 	public void LevSuperStars()
 	{
@@ -775,7 +775,7 @@ public class HomeButton : MonoBehaviour {
 			SuperStars [3].sprite = starSP [2];
 			SuperStars [4].sprite = starSP [2];
 		}
-		else if (PlayerPrefs.GetInt("SuperStar")  == 18)
+		else if (PlayerPrefs.GetInt("SuperStar")  == 18 || PlayerPrefs.GetInt("SuperStar")  == 19)
 		{
 			SuperStars [0].sprite = starSP [0];
 			SuperStars [1].sprite = starSP [0];

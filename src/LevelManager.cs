@@ -53,9 +53,9 @@ public class LevelManager : MonoBehaviour {
 
 	/// <summary>
 	/// Free ride's next level: the counter moves on by one and the play scene loads again, with time
-	/// scale and the result and pause flags reset as the other loaders do. The four bay triggers each
-	/// ask for it in the frame the car parks, and each saves the star progress of the level in play,
-	/// so the counter moves on after they have all run, in LateUpdate.
+	/// scale and the result and pause flags reset as the other loaders do. The bay trigger that sees
+	/// the car parked asks for it; the rest of the frame's bay triggers must still see the level
+	/// complete, so the flags are reset and the counter moves on in LateUpdate.
 	/// </summary>
 	public void LoadNext () {
 		isNextLoading = true;

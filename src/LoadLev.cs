@@ -28,6 +28,8 @@ public class LoadLev : MonoBehaviour {
 		}
 		else
 		{
+			Destination.isLevelComplete = false;
+			Destination.isLevelFailed = false;
 			Application.LoadLevel(0);
 		}
 	}

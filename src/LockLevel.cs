@@ -10,8 +10,7 @@ public class LockLevel : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		// Each start erases all saved preferences, then sets keys level1:2 through level1:8 to 0.
-		PlayerPrefs.DeleteAll ();
+		// Sets keys level1:2 through level1:8 to 0 where not saved yet; other saves stay.
 		LockLevels();
 	}
 

@@ -60,8 +60,8 @@ public class ParkDestination : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-	// isAlreadyDone alternates with colorCtr, so this block runs at most every other frame while
-	// fully parked.
+	// Each instance re-arms isAlreadyDone below, so while fully parked this block runs every frame;
+	// the complete panel, or in free ride the complete flag, lets it act once per parking.
 	if(isLeft && isRight && isUp && isDown && isAlreadyDone)
 		{
 			parkhereObj.color = Color.green;
@@ -97,7 +97,7 @@ public class ParkDestination : MonoBehaviour {
 						
 						}
 						
-						else if (!PauseMenu.isPauseMenu && !Destination.isLevelFailed && HomeButton.isFreeRideActive)
+						else if (!PauseMenu.isPauseMenu && !Destination.isLevelFailed && !Destination.isLevelComplete && HomeButton.isFreeRideActive)
 						{
 
 								Destination.isLevelComplete = true;

@@ -772,7 +772,9 @@ public class SelectLevel : MonoBehaviour {
 			Application.LoadLevel (1);
 		} else if (this.gameObject.name == "Lev3" && PlayerPrefs.GetInt ("LevNo") >= 2) {
 			LevelManager.CurrentLevCounter = 2;
-			
+			if (loadingPageObj != null) {
+				loadingPageObj.gameObject.SetActive (true);
+			}
 			Application.LoadLevel (1);
 		} else if (this.gameObject.name == "Lev4" && PlayerPrefs.GetInt ("LevNo") >= 3) {
 			LevelManager.CurrentLevCounter = 3;
@@ -794,7 +796,9 @@ public class SelectLevel : MonoBehaviour {
 			Application.LoadLevel (1);
 		} else if (this.gameObject.name == "Lev7" && PlayerPrefs.GetInt ("LevNo") >= 6) {
 			LevelManager.CurrentLevCounter = 6;
-
+			if (loadingPageObj != null) {
+				loadingPageObj.gameObject.SetActive (true);
+			}
 			Application.LoadLevel (1);
 		} else if (this.gameObject.name == "Lev8" && PlayerPrefs.GetInt ("LevNo") >= 7) {
 			LevelManager.CurrentLevCounter = 7;

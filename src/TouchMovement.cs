@@ -20,9 +20,9 @@ public class TouchMovement : MonoBehaviour
 	public void moveUpdate()
 	{
 
-			if (Application.platform == RuntimePlatform.Android )
+			// On Android a finger down is followed; with none, the pointer as elsewhere.
+			if (Application.platform == RuntimePlatform.Android && Input.touchCount > 0)
 			{
-				// On Android this reads touch 0 every frame; with no touch GetTouch throws.
 				pos = Camera.main.ScreenToWorldPoint (new Vector3 (Input.GetTouch (0).position.x, Input.GetTouch (0).position.y, 1));
 			
 			} 

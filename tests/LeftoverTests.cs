@@ -49,6 +49,11 @@ public class LeftoverTests : EngineTest
         Assert.Same(bar.fullTex, Engine.guiBoxes[1].Key);
         Assert.All(gauges.power1Fill, gauge => Assert.Equal(1, gauge.fillAmount, 3));
         Assert.All(hidden.power1Fill, gauge => Assert.Equal(0, gauge.fillAmount));
+        // On a phone with no finger down the follower goes on following the pointer.
+        Application.platform = RuntimePlatform.Android;
+        Engine.mousePosition = new Vector3(0, 360, 0);
+        Engine.Frame();
+        Assert.True(pointer.transform.position.x < 0);
 
         var unplayed = Engine.Fill(new GameObject("Scores").AddComponent<BestScoreSR>());
         Engine.Frame();

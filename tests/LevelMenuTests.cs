@@ -175,12 +175,14 @@ public class LevelMenuTests : EngineTest
     }
 
     [Fact]
-    public void LockLevel_StartsFromEmptySavesWithTheLevelsLocked()
+    public void LockLevel_LocksTheLevelsNotYetSavedAndKeepsTheSaves()
     {
         PlayerPrefs.SetInt("Tcoins", 500);
+        PlayerPrefs.SetInt("level1:3", 1);
         new GameObject("Lock").AddComponent<LockLevel>();
         Engine.Frame();
-        Assert.False(PlayerPrefs.HasKey("Tcoins"));
+        Assert.Equal(500, PlayerPrefs.GetInt("Tcoins"));
+        Assert.Equal(1, PlayerPrefs.GetInt("level1:3"));
         Assert.False(PlayerPrefs.HasKey("level1:1"));
         Assert.True(PlayerPrefs.HasKey("level1:2") && PlayerPrefs.HasKey("level1:8"));
     }

@@ -63,6 +63,18 @@ public class ParkingTests : EngineTest
         Assert.Equal(10, PlayerPrefs.GetInt("CommStar"));
         Assert.All(home.CommStars, star => Assert.True(star.gameObject.activeSelf && star.sprite == home.starSP[0]));
         Assert.Equal("", home.CommunityTxt.text);
+
+        // Parking the second area's counter 18 adds no star step: it saves SuperStar 19, shown as 18.
+        PlayerPrefs.SetInt("SuperStar", 19);
+        Engine.Frame();
+        Assert.Equal(new[] { 0, 0, 1, 2, 2 }, System.Array.ConvertAll(home.SuperStars, star => System.Array.IndexOf(home.starSP, star.sprite)));
+        LevelManager.CurrentLevCounter = 18;
+        Load(1);
+        stars = new GameObject("FreeRideStars").AddComponent<FreeRideStars>();
+        stars.starSP = Sprites(3);
+        Engine.Fill(stars);
+        Engine.Frame();
+        Assert.Equal(new[] { 0, 0, 1, 2, 2 }, System.Array.ConvertAll(stars.stars, star => System.Array.IndexOf(stars.starSP, star.sprite)));
     }
 
     static CashManager Cash(int counter)

@@ -16,8 +16,8 @@ namespace UnityEngine
         public static int loadedLevel { get; internal set; }
         public static string version => "1.0";
 
-        /// <summary>This machine's platform.</summary>
-        public static RuntimePlatform platform => OperatingSystem.IsWindows() ? RuntimePlatform.WindowsPlayer
+        /// <summary>This machine's platform, unless the host plays another device.</summary>
+        public static RuntimePlatform platform { get; set; } = OperatingSystem.IsWindows() ? RuntimePlatform.WindowsPlayer
             : OperatingSystem.IsMacOS() ? RuntimePlatform.OSXPlayer : RuntimePlatform.LinuxPlayer;
 
         /// <summary>Loads the scene at the end of the frame.</summary>
@@ -81,6 +81,7 @@ namespace UnityEngine
     {
         public static Vector3 mousePosition => Engine.mousePosition;
         public static Touch[] touches => Engine.touches;
+        public static int touchCount => Engine.touches.Length;
 
         public static bool GetKeyUp(KeyCode key) => Engine.keysUp.Contains(key);
         public static bool GetKeyUp(string name) => Enum.TryParse(name, true, out KeyCode key) && GetKeyUp(key);

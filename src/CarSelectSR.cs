@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class CarSelectSR : MonoBehaviour {
 
-	public static int c2ounter;
+	public static int counter;
 	public GameObject[] AllCarObj;
 	public static bool isreadytoSelectCar;
     public Animator SelRight;
@@ -24,24 +24,24 @@ public class CarSelectSR : MonoBehaviour {
 			if(gameObject.name == "Next" &&  !isreadytoSelectCar)
 			{
 			
-					c2ounter++;
+					counter++;
 					// Wraps over indices 0 to 4, so five cars are assumed; e.g. Next from 4 gives
 					// 0 and Prev from 0 gives 4.
-					if (c2ounter > 4) {
+					if (counter > 4) {
 					
-							c2ounter = 0;
+							counter = 0;
 					}
 			}
 			else if(gameObject.name == "Prev"  && !isreadytoSelectCar)
 			{
-					c2ounter--;
-					if (c2ounter < 0) {
+					counter--;
+					if (counter < 0) {
 					
-							c2ounter = 4;
+							counter = 4;
 					}
 			}
 			else if (gameObject.name == "Start") {
-				c2ounter = 0;
+				counter = 0;
 			}
 
 			if(!isreadytoSelectCar)
@@ -49,9 +49,9 @@ public class CarSelectSR : MonoBehaviour {
 					// Exactly one car stays active; every other one is hidden and lifted to y = 32
 					// so it starts from that height when shown again.
 					for (int i = 0; i < AllCarObj.Length; i++) {
-							if (i == c2ounter) {
+							if (i == counter) {
 
-									AllCarObj [c2ounter].SetActive (true);
+									AllCarObj [counter].SetActive (true);
 							} else {
 
 									AllCarObj [i].SetActive (false);

@@ -79,15 +79,15 @@ public class GarageTests : EngineTest
         prev.AllCarObj = cars;
         Engine.Frame();
         prev.changeCar();
-        Assert.Equal(4, CarSelectSR.c2ounter);
+        Assert.Equal(4, CarSelectSR.counter);
         Assert.Equal(new[] { false, false, false, false, true }, cars.Select(car => car.activeSelf));
         Assert.Equal(32f, cars[0].transform.position.y);
 
         CarSelectSR.isreadytoSelectCar = true;
         prev.changeCar();
-        Assert.Equal(4, CarSelectSR.c2ounter);
+        Assert.Equal(4, CarSelectSR.counter);
         new GameObject("Ground").AddComponent<CarGroundSr>().gameObject.SendMessage("OnCollisionEnter", new Collision());
         prev.changeCar();
-        Assert.Equal(3, CarSelectSR.c2ounter);
+        Assert.Equal(3, CarSelectSR.counter);
     }
 }

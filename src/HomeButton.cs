@@ -141,7 +141,6 @@ public class HomeButton : MonoBehaviour {
 
 		LevelManager.isRetryLevFailed = false;
 		LevelManager.isLevComptNext = false;
-		string stackTrace = StackTraceUtility.ExtractStackTrace();
 		Debug.Log("Level No. : "+PlayerPrefs.GetInt("SuperLevNo"));
 
 

@@ -113,11 +113,6 @@ namespace UnityEngine
         }
     }
 
-    public static class StackTraceUtility
-    {
-        public static string ExtractStackTrace() => Environment.StackTrace;
-    }
-
     public static class Resources
     {
         /// <summary>The asset of that name shipped under a Resources folder of the main code, else null.</summary>

@@ -1055,23 +1055,23 @@ public class HomeButton : MonoBehaviour {
 	/// Both static flags are set together so the next scene can read the chosen mode. The star
 	/// notes appear only in time-attack mode with fewer than 30 first-area stars.
 	/// </summary>
-	public void PlayModeFinder(bool idFreeMode)
+	public void PlayModeFinder(bool isFreeMode)
 	{
-		isFreeRideActive = idFreeMode;
-		isFreeRideReadytogo = idFreeMode;
-		if (idFreeMode == true) {
+		isFreeRideActive = isFreeMode;
+		isFreeRideReadytogo = isFreeMode;
+		if (isFreeMode == true) {
 			StarNote1.SetActive(false);
 			StarNote2.SetActive(false);
 			modetext.text = "FREE RIDE";
 		}
-		else if(idFreeMode == false && PlayerPrefs.GetInt ("TotalStarsArea1")  < 30){
+		else if(isFreeMode == false && PlayerPrefs.GetInt ("TotalStarsArea1")  < 30){
 			
 			// Time attack with fewer than 30 stars shows the notes.
 			StarNote1.SetActive(true);
 			StarNote2.SetActive(true);
 			modetext.text = "TIME ATTACK";
 		}
-		else if(idFreeMode == false && PlayerPrefs.GetInt ("TotalStarsArea1")  >= 30){
+		else if(isFreeMode == false && PlayerPrefs.GetInt ("TotalStarsArea1")  >= 30){
 
 			StarNote1.SetActive(false);
 			StarNote2.SetActive(false);

@@ -49,7 +49,6 @@ public class LoadLevel : MonoBehaviour {
         if (!CashManager.isNosUsed)
         {
             levcp[0].text = "$ 0";
-            totalBonus = totalBonus ;
         }
         else
         {

@@ -31,7 +31,7 @@ public class TouchMovement : MonoBehaviour
 					pos = Camera.main.ScreenToWorldPoint (new Vector3 (Input.mousePosition.x, Input.mousePosition.y, 1));
 			}
 			
-	transform.position = new Vector3(pos.x, pos.y * 1, pos.z);
+	transform.position = pos;
 	}
 	void OnMouseDrag()
 	{

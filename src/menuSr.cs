@@ -23,7 +23,7 @@ public class menuSr : MonoBehaviour {
 	{
 		animator = gameObject.GetComponent<Animator>();
 		animator2 = animObj1.GetComponent<Animator>();
-		animator3 = animObj2.GetComponent<Animator>();;
+		animator3 = animObj2.GetComponent<Animator>();
 	}
 	
 	// Update is called once per frame

@@ -754,7 +754,7 @@ public class SelectLevel : MonoBehaviour {
 			
 			// The null test lets the field stay empty in the inspector without throwing on tap.
 			if (loadingPageObj != null) {
-				loadingPageObj.gameObject.SetActive (true);
+				loadingPageObj.SetActive (true);
 			}
 			
 			// Build index 1 is the single play scene for every level. Which level it opens comes
@@ -766,176 +766,176 @@ public class SelectLevel : MonoBehaviour {
 			// test, falls through the remaining names, and the tap has no effect.
 			LevelManager.CurrentLevCounter = 1;
 			if (loadingPageObj != null) {
-				loadingPageObj.gameObject.SetActive (true);
+				loadingPageObj.SetActive (true);
 			}
 			
 			Application.LoadLevel (1);
 		} else if (this.gameObject.name == "Lev3" && PlayerPrefs.GetInt ("LevNo") >= 2) {
 			LevelManager.CurrentLevCounter = 2;
 			if (loadingPageObj != null) {
-				loadingPageObj.gameObject.SetActive (true);
+				loadingPageObj.SetActive (true);
 			}
 			Application.LoadLevel (1);
 		} else if (this.gameObject.name == "Lev4" && PlayerPrefs.GetInt ("LevNo") >= 3) {
 			LevelManager.CurrentLevCounter = 3;
 			if (loadingPageObj != null) {
-				loadingPageObj.gameObject.SetActive (true);
+				loadingPageObj.SetActive (true);
 			}
 			Application.LoadLevel (1);
 		} else if (this.gameObject.name == "Lev5" && PlayerPrefs.GetInt ("LevNo") >= 4) {
 			LevelManager.CurrentLevCounter = 4;
 			if (loadingPageObj != null) {
-				loadingPageObj.gameObject.SetActive (true);
+				loadingPageObj.SetActive (true);
 			}
 			Application.LoadLevel (1);
 		} else if (this.gameObject.name == "Lev6" && PlayerPrefs.GetInt ("LevNo") >= 5) {
 			LevelManager.CurrentLevCounter = 5;
 			if (loadingPageObj != null) {
-				loadingPageObj.gameObject.SetActive (true);
+				loadingPageObj.SetActive (true);
 			}
 			Application.LoadLevel (1);
 		} else if (this.gameObject.name == "Lev7" && PlayerPrefs.GetInt ("LevNo") >= 6) {
 			LevelManager.CurrentLevCounter = 6;
 			if (loadingPageObj != null) {
-				loadingPageObj.gameObject.SetActive (true);
+				loadingPageObj.SetActive (true);
 			}
 			Application.LoadLevel (1);
 		} else if (this.gameObject.name == "Lev8" && PlayerPrefs.GetInt ("LevNo") >= 7) {
 			LevelManager.CurrentLevCounter = 7;
 			if (loadingPageObj != null) {
-				loadingPageObj.gameObject.SetActive (true);
+				loadingPageObj.SetActive (true);
 			}
 			Application.LoadLevel (1);
 		} else if (this.gameObject.name == "Lev9" && PlayerPrefs.GetInt ("LevNo") >= 8) {
 			LevelManager.CurrentLevCounter = 8;
 			if (loadingPageObj != null) {
-				loadingPageObj.gameObject.SetActive (true);
+				loadingPageObj.SetActive (true);
 			}
 			Application.LoadLevel (1);
 		} else if (this.gameObject.name == "Lev10" && PlayerPrefs.GetInt ("LevNo") >= 9) {
 			LevelManager.CurrentLevCounter = 9;
 			if (loadingPageObj != null) {
-				loadingPageObj.gameObject.SetActive (true);
+				loadingPageObj.SetActive (true);
 			}
 			Application.LoadLevel (1);
 		} else if (this.gameObject.name == "Lev11" && PlayerPrefs.GetInt ("LevNo") >= 10) {
 			LevelManager.CurrentLevCounter = 10;
 			if (loadingPageObj != null) {
-				loadingPageObj.gameObject.SetActive (true);
+				loadingPageObj.SetActive (true);
 			}
 			Application.LoadLevel (1);
 		} else if (this.gameObject.name == "Lev12" && PlayerPrefs.GetInt ("LevNo") >= 11) {
 			LevelManager.CurrentLevCounter = 11;
 			if (loadingPageObj != null) {
-				loadingPageObj.gameObject.SetActive (true);
+				loadingPageObj.SetActive (true);
 			}
 			Application.LoadLevel (1);
 		} else if (this.gameObject.name == "Lev13" && PlayerPrefs.GetInt ("LevNo") >= 12) {
 			LevelManager.CurrentLevCounter = 12;
 			if (loadingPageObj != null) {
-				loadingPageObj.gameObject.SetActive (true);
+				loadingPageObj.SetActive (true);
 			}
 			Application.LoadLevel (1);
 		} else if (this.gameObject.name == "Lev14" && PlayerPrefs.GetInt ("LevNo") >= 13) {
 			LevelManager.CurrentLevCounter = 13;
 			if (loadingPageObj != null) {
-				loadingPageObj.gameObject.SetActive (true);
+				loadingPageObj.SetActive (true);
 			}
 			Application.LoadLevel (1);
 		} else if (this.gameObject.name == "Lev15" && PlayerPrefs.GetInt ("LevNo") >= 14) {
 			LevelManager.CurrentLevCounter = 14;
 			if (loadingPageObj != null) {
-				loadingPageObj.gameObject.SetActive (true);
+				loadingPageObj.SetActive (true);
 			}
 			Application.LoadLevel (1);
 		} else if (this.gameObject.name == "Lev16" && PlayerPrefs.GetInt ("LevNo") >= 15) {
 			LevelManager.CurrentLevCounter = 15;
 			if (loadingPageObj != null) {
-				loadingPageObj.gameObject.SetActive (true);
+				loadingPageObj.SetActive (true);
 			}
 			Application.LoadLevel (1);
 		} else if (this.gameObject.name == "Lev17" && PlayerPrefs.GetInt ("LevNo") >= 16) {
 			LevelManager.CurrentLevCounter = 16;
 			if (loadingPageObj != null) {
-				loadingPageObj.gameObject.SetActive (true);
+				loadingPageObj.SetActive (true);
 			}
 			Application.LoadLevel (1);
 		} else if (this.gameObject.name == "Lev18" && PlayerPrefs.GetInt ("LevNo") >= 17) {
 			LevelManager.CurrentLevCounter = 17;
 			if (loadingPageObj != null) {
-				loadingPageObj.gameObject.SetActive (true);
+				loadingPageObj.SetActive (true);
 			}
 			Application.LoadLevel (1);
 		} else if (this.gameObject.name == "Lev19" && PlayerPrefs.GetInt ("LevNo") >= 18) {
 			LevelManager.CurrentLevCounter = 18;
 			if (loadingPageObj != null) {
-				loadingPageObj.gameObject.SetActive (true);
+				loadingPageObj.SetActive (true);
 			}
 			Application.LoadLevel (1);
 		} else if (this.gameObject.name == "Lev20" && PlayerPrefs.GetInt ("LevNo") >= 19) {
 			LevelManager.CurrentLevCounter = 19;
 			if (loadingPageObj != null) {
-				loadingPageObj.gameObject.SetActive (true);
+				loadingPageObj.SetActive (true);
 			}
 			Application.LoadLevel (1);
 		} else if (this.gameObject.name == "Lev21" && PlayerPrefs.GetInt ("LevNo") >= 20) {
 			LevelManager.CurrentLevCounter = 20;
 			if (loadingPageObj != null) {
-				loadingPageObj.gameObject.SetActive (true);
+				loadingPageObj.SetActive (true);
 			}
 			Application.LoadLevel (1);
 		} else if (this.gameObject.name == "Lev22" && PlayerPrefs.GetInt ("LevNo") >= 21) {
 			LevelManager.CurrentLevCounter = 21;
 			if (loadingPageObj != null) {
-				loadingPageObj.gameObject.SetActive (true);
+				loadingPageObj.SetActive (true);
 			}
 			Application.LoadLevel (1);
 		} else if (this.gameObject.name == "Lev23" && PlayerPrefs.GetInt ("LevNo") >= 22) {
 			LevelManager.CurrentLevCounter = 22;
 			if (loadingPageObj != null) {
-				loadingPageObj.gameObject.SetActive (true);
+				loadingPageObj.SetActive (true);
 			}
 			Application.LoadLevel (1);
 		} else if (this.gameObject.name == "Lev24" && PlayerPrefs.GetInt ("LevNo") >= 23) {
 			LevelManager.CurrentLevCounter = 23;
 			if (loadingPageObj != null) {
-				loadingPageObj.gameObject.SetActive (true);
+				loadingPageObj.SetActive (true);
 			}
 			Application.LoadLevel (1);
 		} else if (this.gameObject.name == "Lev25" && PlayerPrefs.GetInt ("LevNo") >= 24) {
 			LevelManager.CurrentLevCounter = 24;
 			if (loadingPageObj != null) {
-				loadingPageObj.gameObject.SetActive (true);
+				loadingPageObj.SetActive (true);
 			}
 			Application.LoadLevel (1);
 		} else if (this.gameObject.name == "Lev26" && PlayerPrefs.GetInt ("LevNo") >= 25) {
 			LevelManager.CurrentLevCounter = 25;
 			if (loadingPageObj != null) {
-				loadingPageObj.gameObject.SetActive (true);
+				loadingPageObj.SetActive (true);
 			}
 			Application.LoadLevel (1);
 		} else if (this.gameObject.name == "Lev27" && PlayerPrefs.GetInt ("LevNo") >= 26) {
 			LevelManager.CurrentLevCounter = 26;
 			if (loadingPageObj != null) {
-				loadingPageObj.gameObject.SetActive (true);
+				loadingPageObj.SetActive (true);
 			}
 			Application.LoadLevel (1);
 		} else if (this.gameObject.name == "Lev28" && PlayerPrefs.GetInt ("LevNo") >= 27) {
 			LevelManager.CurrentLevCounter = 27;
 			if (loadingPageObj != null) {
-				loadingPageObj.gameObject.SetActive (true);
+				loadingPageObj.SetActive (true);
 			}
 			Application.LoadLevel (1);
 		} else if (this.gameObject.name == "Lev29" && PlayerPrefs.GetInt ("LevNo") >= 28) {
 			LevelManager.CurrentLevCounter = 28;
 			if (loadingPageObj != null) {
-				loadingPageObj.gameObject.SetActive (true);
+				loadingPageObj.SetActive (true);
 			}
 			Application.LoadLevel (1);
 		} else if (this.gameObject.name == "Lev30" && PlayerPrefs.GetInt ("LevNo") >= 29) {
 			LevelManager.CurrentLevCounter = 29;
 			if (loadingPageObj != null) {
-				loadingPageObj.gameObject.SetActive (true);
+				loadingPageObj.SetActive (true);
 			}
 			Application.LoadLevel(1);
 		}

@@ -335,19 +335,19 @@ public class HomeButton : MonoBehaviour {
 			// LevNo is one past the last cleared level. In the first area LevNo 6 shows "5 / 15",
 			// and 16 or more is capped at "15 / 15".
 			if (PlayerPrefs.GetInt ("LevNo") < 2) {
-				CommunityTxt.text="" + 0 +" / "+15;
+				CommunityTxt.text="0 / 15";
 			}
 
 			else if (PlayerPrefs.GetInt ("LevNo") >= 2  && PlayerPrefs.GetInt("LevNo") < 16) {
 				CommunityTxt.text="" + (PlayerPrefs.GetInt("LevNo") - 1) +" / "+15;
 			}
 			else if (PlayerPrefs.GetInt ("LevNo") >= 16) {
-				CommunityTxt.text="" + (15)+" / "+15;
+				CommunityTxt.text="15 / 15";
 			}
 			// The second area counts from SuperLevNo, one past its last cleared level: finishing
 			// Level16 saves 17, which shows "1 / 10".
 			if (PlayerPrefs.GetInt ("SuperLevNo") <= 16) {
-				SuperMarketTxt.text="" +0+" / "+ 10;
+				SuperMarketTxt.text="0 / 10";
 			}
 			else if (PlayerPrefs.GetInt ("SuperLevNo") >= 17) {
 				SuperMarketTxt.text="" + (PlayerPrefs.GetInt("SuperLevNo") - 16)+" / "+ 10;
